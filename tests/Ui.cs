@@ -87,12 +87,8 @@ namespace SystemConfig.Tests
 
 		public static T Field<T>(object o, string name)
 		{
-			for (Type t = o.GetType(); t != null; t = t.BaseType)
-			{
-				FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-				if (f != null) return (T)f.GetValue(o);
-			}
-			return default(T);
+			FieldInfo f = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+			return f == null ? default(T) : (T)f.GetValue(o);
 		}
 
 		/// <summary>Raises the Click event of a button or menu item, as a user's click does.</summary>
