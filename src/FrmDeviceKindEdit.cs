@@ -31,10 +31,6 @@ namespace SystemConfig
 				}
 				return _formInstance;
 			}
-			set
-			{
-				_formInstance = value;
-			}
 		}
 
 		public bool IsSelected

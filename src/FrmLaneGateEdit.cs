@@ -32,10 +32,6 @@ namespace SystemConfig
 				}
 				return _formInstance;
 			}
-			set
-			{
-				_formInstance = value;
-			}
 		}
 
 		/// <summary>
