@@ -29,11 +29,15 @@ namespace SystemConfig
 			frm.Dispose();
 		}
 
+		/// <summary>
+		/// Opens a new connection screen modeless, so the Application.Exit that its save offers
+		/// ends the program; a new form per click keeps an open screen on its own ConnectType.
+		/// </summary>
 		private void ShowConnectDB(string connectType)
 		{
-			FrmConnectDB frm = FrmConnectDB.FormInstance;
+			FrmConnectDB frm = new FrmConnectDB();
 			frm.ConnectType = connectType;
-			ShowScreen(frm);
+			frm.Show(this);
 		}
 
 		private void tsmDeviceEdit_Click(object sender, EventArgs e)

@@ -13,7 +13,7 @@ namespace SystemConfig.Tests
 		static readonly string[] Boxes = { "tbserver", "tbdbService", "tbuid", "tbpwd" };
 
 		/// <summary>Runs body on the UI thread and puts back the settings it changed.</summary>
-		static void KeepSettings(Action body)
+		internal static void KeepSettings(Action body)
 		{
 			string[] old = Keys.Select(Settings.GetValue).ToArray();
 			try { Ui.Run(body); }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -8,21 +9,34 @@ namespace SystemConfig.Tests
 	public class StartTests
 	{
 		[Fact]
-		public void MainOpensFrmMainAndEachMenuItemOpensItsScreen()
+		public void MainOpensEachScreenAndOkOnTheRestartPromptEndsIt()
 		{
-			Ui.Run(() =>
+			ConnectDBTests.KeepSettings(() =>
 			{
+				new DBFactory.DBOperator(false).SetValue("DBFactory", "SQLServerDBFactory");
 				string shown = "";
-				Action<Form> close = f => { shown += f.GetType().Name + ":" + Ui.Field<Label>(f, "lblConnType")?.Text + ";"; f.Close(); };
+				Func<string> labels = () => string.Join(",", Application.OpenForms.OfType<FrmConnectDB>().Select(f => Ui.Field<Label>(f, "lblConnType").Text));
+				Action<Form> close = f => { shown += f.GetType().Name + ";"; f.Close(); };
+				Form main = null;
 				Ui.Answer(() => typeof(FrmMain).Assembly.EntryPoint.Invoke(null, null),
-					main =>
+					m =>
 					{
-						foreach (string item in new[] { "tsmDeviceEdit", "tsmLaneGateEdit", "tsmConnectMonitor", "tsmConnectManage" })
-							Ui.Click(main, item);
-						main.Close();
+						main = m;
+						foreach (string item in new[] { "tsmDeviceEdit", "tsmLaneGateEdit", "tsmConnectMonitor" })
+							Ui.Click(m, item);
 					},
-					close, close, close, close);
-				Assert.Equal("FrmDeviceEdit:;FrmLaneGateEdit:;FrmConnectDB:监控数据库连接配置信息维护;FrmConnectDB:管理数据库连接配置信息维护;", shown);
+					close, close,
+					monitor => { shown += labels() + ";"; Ui.Click(main, "tsmConnectManage"); },
+					manage =>
+					{
+						shown += labels() + ";";
+						foreach (string box in new[] { "tbserver", "tbdbService", "tbuid", "tbpwd" })
+							Ui.Field<TextBox>(manage, box).Text = "n";
+						Ui.Click(manage, "btOK");
+					},
+					Ui.OK, Ui.OK);
+				Assert.Equal("FrmDeviceEdit;FrmLaneGateEdit;监控数据库连接配置信息维护;监控数据库连接配置信息维护,管理数据库连接配置信息维护;", shown);
+				Assert.Equal("Server = n ; uid = n ; pwd =n; database = n ; MAX Pool Size = 512 ", new DBFactory.DBOperator(false).GetValue("ManConnString"));
 			});
 		}
 	}
