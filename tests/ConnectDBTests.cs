@@ -8,7 +8,7 @@ namespace SystemConfig.Tests
 {
 	public class ConnectDBTests
 	{
-		static readonly DBFactory.DBOperator Settings = new DBFactory.DBOperator(false);
+		internal static readonly DBFactory.DBOperator Settings = new DBFactory.DBOperator(false);
 		static readonly string[] Keys = { "DBFactory", "ConnString", "ManConnString" };
 		static readonly string[] Boxes = { "tbserver", "tbdbService", "tbuid", "tbpwd" };
 
@@ -33,7 +33,7 @@ namespace SystemConfig.Tests
 			return string.Join("|", Boxes.Select(b => Ui.Field<TextBox>(frm, b).Text));
 		}
 
-		static void Fill(FrmConnectDB frm, string values)
+		internal static void Fill(FrmConnectDB frm, string values)
 		{
 			string[] v = values.Split('|');
 			for (int i = 0; i < Boxes.Length; i++) Ui.Field<TextBox>(frm, Boxes[i]).Text = v[i];

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,7 +12,7 @@ namespace SystemConfig.Tests
 		{
 			ConnectDBTests.KeepSettings(() =>
 			{
-				new DBFactory.DBOperator(false).SetValue("DBFactory", "SQLServerDBFactory");
+				ConnectDBTests.Settings.SetValue("DBFactory", "SQLServerDBFactory");
 				string shown = "";
 				Func<string> labels = () => string.Join(",", Application.OpenForms.OfType<FrmConnectDB>().Select(f => Ui.Field<Label>(f, "lblConnType").Text));
 				Action<Form> close = f => { shown += f.GetType().Name + ";"; f.Close(); };
@@ -30,13 +29,12 @@ namespace SystemConfig.Tests
 					manage =>
 					{
 						shown += labels() + ";";
-						foreach (string box in new[] { "tbserver", "tbdbService", "tbuid", "tbpwd" })
-							Ui.Field<TextBox>(manage, box).Text = "n";
+						ConnectDBTests.Fill((FrmConnectDB)manage, "n|n|n|n");
 						Ui.Click(manage, "btOK");
 					},
 					Ui.OK, Ui.OK);
 				Assert.Equal("FrmDeviceEdit;FrmLaneGateEdit;监控数据库连接配置信息维护;监控数据库连接配置信息维护,管理数据库连接配置信息维护;", shown);
-				Assert.Equal("Server = n ; uid = n ; pwd =n; database = n ; MAX Pool Size = 512 ", new DBFactory.DBOperator(false).GetValue("ManConnString"));
+				Assert.Equal("Server = n ; uid = n ; pwd =n; database = n ; MAX Pool Size = 512 ", ConnectDBTests.Settings.GetValue("ManConnString"));
 			});
 		}
 	}
