@@ -114,14 +114,13 @@ namespace SystemConfig
 				}
 
 								
-				// Each segment is split on '=' and only the first two pieces are read, so a value
-				// that itself contains '=' is cut at its first '='. A segment with no '=' (such as
-				// the empty piece after a trailing ';') gives a one-element array and falls into
-				// the default branch, not the keyed cases.
+				// Each segment is split at its first '=' only, so a value may itself contain '='. A
+				// segment with no '=' (such as the empty piece after a trailing ';') gives a
+				// one-element array and falls into the default branch, not the keyed cases.
 				for(int i=strArr.GetLowerBound(0);i<=strArr.GetUpperBound(0);i++)
 				{
                   
-					itemArr=strArr[i].Split(splitChar1);
+					itemArr=strArr[i].Split(splitChar1,2);
 					
 					switch(DBFactory)
 					{
@@ -202,12 +201,12 @@ namespace SystemConfig
 									pwd=itemArr[1].Trim();
 									break;
 								// This default fires for every segment whose key is unknown,
-								// including the empty last segment, so it can overwrite a server,
-								// user or database read from an earlier segment.
+								// including the empty last segment; it only fills a server, user
+								// or database that is still empty.
 								default:
-									server="(local)";
-									uid="SA";
-									dbService="SSWCMS";
+									if(server=="") server="(local)";
+									if(uid=="") uid="SA";
+									if(dbService=="") dbService="SSWCMS";
 									break;
 							}
 							break;
@@ -271,11 +270,11 @@ namespace SystemConfig
 							password=this.tbpwd.Text.Trim();
 
 
-						// If DBFactory matches none of these names, value stays empty and an empty
-						// connection string is saved under the key.
+						// Any other DBFactory is written in the SQL Server form, as Load reads it.
 						switch(DBFactory)
 						{
 							case "SQLServerDBFactory":
+							default:
 								value="Server = "+this.tbserver.Text.Trim()+" ; uid = "+this.tbuid.Text.Trim()+" ; pwd ="+password+"; database = "+this.tbdbService.Text.Trim()+" ; MAX Pool Size = 512 ";
 								break;
 							case "OracleDBFactory":

@@ -46,7 +46,8 @@ namespace SystemConfig.Tests
 			"Data Source=d2 ; User ID= u2 ; Password=p2 ; MAX Pool Size = 512 ", "127.0.0.1|d2|u2|p2")]
 		[InlineData("OleDBFactory", "Manage", "ManConnString", "Provider=h1;Data Source=d1 ; User ID= u1 ; Password=p1 ; MAX Pool Size = 512 ", "h1|d1|u1|p1",
 			"Provider=h2;Data Source=d2 ; User ID= u2 ; Password=p2 ; MAX Pool Size = 512 ", "h2|d2|u2|p2")]
-		[InlineData("OtherDBFactory", "Monitor", "ConnString", "", "(local)|SSWCMS|SA|", "", "(local)|SSWCMS|SA|")]
+		[InlineData("OtherDBFactory", "Monitor", "ConnString", "", "(local)|SSWCMS|SA|",
+			"Server = h2 ; uid = u2 ; pwd =p2; database = d2 ; MAX Pool Size = 512 ", "h2|d2|u2|p2")]
 		public void LoadSplitsTheSavedStringAndSaveWritesItInTheFactorysForm(string factory, string connectType, string key, string saved, string shown, string written, string reopened)
 		{
 			KeepSettings(() =>
