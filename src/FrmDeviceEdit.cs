@@ -194,7 +194,7 @@ namespace SystemConfig
         {
             // SelectedValue is the F_CommType string because ValueMember was set to that column in
             // Load.
-            switch (this.cbCommType.SelectedValue.ToString())
+            switch (this.cbCommType.SelectedValue?.ToString())
             {
                 case "SimensSerialPort":
                     this.gbSerialPort.Visible = true;
@@ -309,7 +309,7 @@ namespace SystemConfig
 
         /// <summary>
         /// Saves the edit tab. Insert or update is chosen by IfUpdate, and IfUpdate is set by the
-        /// grid context menu items. Validation returns before any database write, and every failure
+        /// grid context menu item that fills the edit tab. Validation returns before any database write, and every failure
         /// shows a warning and moves focus to the offending field.
         /// </summary>
         private void btSave_Click(object sender, EventArgs e)
@@ -457,7 +457,7 @@ namespace SystemConfig
 
                 // The INSERT column list depends on the comm type. Only the columns of the
                 // matching group are written, and the rest keep their database defaults.
-                if ((this.cbCommType.SelectedValue.ToString() == "SocketsUDP") || this.cbCommType.SelectedValue.ToString() == "SocketsTCPIP" || this.cbCommType.SelectedValue.ToString() == "SocketsTCPIPServer")
+                if ((this.cbCommType.SelectedValue?.ToString() == "SocketsUDP") || this.cbCommType.SelectedValue?.ToString() == "SocketsTCPIP" || this.cbCommType.SelectedValue?.ToString() == "SocketsTCPIPServer")
                 {
                     if (!Microsoft.VisualBasic.Information.IsNumeric(this.tblocalport.Text))
                     {
@@ -494,7 +494,7 @@ namespace SystemConfig
                     }
                     sql = "insert into T_Base_Device(F_DeviceIndex,F_DeviceKindIndex,F_DeviceName,F_CommType,F_LocalIP,F_LocalPort,F_RemoteIP,F_RemotePort,F_LockedState,F_EndNode,F_WaitPallet,F_DeviceVisual,F_Picture,F_ControlName,F_NeedOptimize,F_CollectPut,f_createlock ) values(" + System.Convert.ToInt32(this.tbDeviceIndex.Text).ToString() + "," + System.Convert.ToInt32(this.tbDeviceKindIndex.Text).ToString() + ",'" + EscapeSql(this.tbDeviceName.Text) + "','" + this.cbCommType.SelectedValue.ToString() + "','" + EscapeSql(this.tblocalIP.Text) + "'," + Convert.ToInt32(this.tblocalport.Text).ToString() + ",'" + EscapeSql(this.tbremoteIP.Text) + "'," + Convert.ToInt32(this.tbremoteport.Text).ToString() + "," + LockedState.ToString() + ",'" + str1 + "','" + str2 + "'," + DeviceVisual.ToString() + ",'" + EscapeSql(Picture) + "','" + EscapeSql(ControlName) + "','" + str3 + "','" + str4 + "','" + createlock + "')";
                 }
-                else if (this.cbCommType.SelectedValue.ToString() == "SimensSerialPort" || this.cbCommType.SelectedValue.ToString() == "Symbol3204")
+                else if (this.cbCommType.SelectedValue?.ToString() == "SimensSerialPort" || this.cbCommType.SelectedValue?.ToString() == "Symbol3204")
                 {
                     if (!Microsoft.VisualBasic.Information.IsNumeric(this.tbPort.Text))
                     {
@@ -511,7 +511,7 @@ namespace SystemConfig
                     sql = "insert into T_Base_Device(F_DeviceIndex,F_DeviceKindIndex,F_DeviceName,F_CommType,F_SerialPort,F_CommSettings,F_LockedState,F_EndNode,F_WaitPallet,F_DeviceVisual,F_Picture,F_ControlName,F_NeedOptimize,F_CollectPut,f_createlock ) values(" + System.Convert.ToInt32(this.tbDeviceIndex.Text).ToString() + "," + System.Convert.ToInt32(this.tbDeviceKindIndex.Text).ToString() + ",'" + EscapeSql(this.tbDeviceName.Text) + "','" + this.cbCommType.SelectedValue.ToString() + "'," + System.Convert.ToInt32(this.tbPort.Text).ToString() + ",'" + EscapeSql(this.tbCommSettings.Text) + "'," + LockedState.ToString() + ",'" + str1 + "','" + str2 + "'," + DeviceVisual.ToString() + ",'" + EscapeSql(Picture) + "','" + EscapeSql(ControlName) + "','" + str3 + "','" + str4 + "','" + createlock + "')";
 
                 }
-                else if (this.cbCommType.SelectedValue.ToString() == "SimensCP5611")
+                else if (this.cbCommType.SelectedValue?.ToString() == "SimensCP5611")
                 {
                     // CP5611 addresses must be numeric. The lengths may also be given as a
                     // fraction of a word.
@@ -949,7 +949,7 @@ namespace SystemConfig
                         this.listBox1.Items.Clear();
                     Temp = dv[0]["F_BindingDevice"].ToString().Split(LocalMyChar);
                     // Every stored index must still exist. The first missing one stops the load
-                    // with an error and leaves a partial list; IfUpdate is not set in that case.
+                    // with an error and leaves a partial list.
                     for (int i = Temp.GetLowerBound(0); i <= Temp.GetUpperBound(0); i++)
                     {
                         // A non-integer part, including an empty one from a trailing ';', makes
@@ -969,7 +969,6 @@ namespace SystemConfig
                 {
                     this.listBox1.Items.Clear();
                 }
-                this.IfUpdate = true;
             }
         }
 
@@ -1050,7 +1049,6 @@ namespace SystemConfig
             {
                 this.cbPauseWeighButton.SelectedValue = 0;
             }
-            this.IfUpdate = true;
         }
 
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
@@ -1073,7 +1071,6 @@ namespace SystemConfig
             {
                 this.cbLoopButton.SelectedValue = 0;
             }
-            this.IfUpdate = true;
 
 
         }
@@ -1097,12 +1094,11 @@ namespace SystemConfig
             {
                 this.cbContainerType.SelectedValue = 0;
             }
-            this.IfUpdate = true;
         }
 
         /// <summary>
         /// Saves the loop button for the main device in tbDeviceIndex2. With no selection,
-        /// SelectedValue is null and ToString throws.
+        /// it warns and stores nothing.
         /// </summary>
         private void btSaveJITLoop_Click(object sender, EventArgs e)
         {
@@ -1129,6 +1125,12 @@ namespace SystemConfig
             ds.Clear();
             dv.Dispose();
             // The index is stored as text in a quoted literal.
+            if (this.cbLoopButton.SelectedValue == null)
+            {
+                MessageBox.Show("JIT的开车到空位的请求按钮不允许是空值！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.cbLoopButton.Focus();
+                return;
+            }
             string str = this.cbLoopButton.SelectedValue.ToString();
             dbo.ExceSQL("update t_base_device set f_loop ='" + str + "' where F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString());
             string sql1 = CommonSql + "  WHERE  T_Base_Device.F_DeviceKindIndex =  T_Base_Device_Kind.F_DeviceKindIndex and F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString();
@@ -1164,6 +1166,12 @@ namespace SystemConfig
             }
             ds.Clear();
             dv.Dispose();
+            if (this.cbPauseWeighButton.SelectedValue == null)
+            {
+                MessageBox.Show("WIA的请求暂停称料按钮不允许是空值！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.cbPauseWeighButton.Focus();
+                return;
+            }
             string str = this.cbPauseWeighButton.SelectedValue.ToString();
             dbo.ExceSQL("update t_base_device set f_pause  ='" + str + "' where F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString());
             string sql1 = CommonSql + "  WHERE  T_Base_Device.F_DeviceKindIndex =  T_Base_Device_Kind.F_DeviceKindIndex and F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString();
@@ -1199,6 +1207,12 @@ namespace SystemConfig
             }
             ds.Clear();
             dv.Dispose();
+            if (this.cbContainerType.SelectedValue == null)
+            {
+                MessageBox.Show("JIT/WIA容器类型检测光电不允许是空值！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.cbContainerType.Focus();
+                return;
+            }
             string str = this.cbContainerType.SelectedValue.ToString();
             dbo.ExceSQL("update t_base_device set f_containertype  ='" + str + "' where F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString());
             string sql1 = CommonSql + "  WHERE  T_Base_Device.F_DeviceKindIndex =  T_Base_Device_Kind.F_DeviceKindIndex and F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString();

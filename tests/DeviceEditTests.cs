@@ -169,13 +169,18 @@ namespace SystemConfig.Tests
 				Assert.Equal("2 18 B SimensSerialPort 4 9600 -1:停用 True", string.Join(" ", new[] { "tbDeviceIndex", "tbDeviceKindIndex", "tbDeviceName", "cbCommType", "tbPort", "tbCommSettings", "cbLockedState" }.Select(n => Get<Control>(frm, n).Text)) + " " + Get<CheckBox>(frm, "chbEndNode").Checked);
 				Assert.True(Get<Control>(frm, "gbSerialPort").Visible);
 				Set(frm, "tbDeviceName", "B2");
+				ComboBox commType = Get<ComboBox>(frm, "cbCommType");
+				// A typed type not in the list leaves no item chosen; Mono's binding undoes a first -1.
+				commType.SelectedIndex = -1;
+				commType.SelectedIndex = -1;
+				commType.Text = "Typed";
 				Assert.Equal(Confirm + " 设备信息修改成功！", Save(frm, "btSave", Ui.OK, Ui.OK));
 				Menu(frm, 1, "tsmEdit");
 				Ui.Click(frm, "button1");
 				Set(frm, "tbDeviceIndex", "3");
 				Assert.Equal(Confirm + " 设备信息录入成功！", Save(frm, "btSave", Ui.OK, Ui.OK));
 			});
-			Assert.Equal("B2", Column("F_DeviceName", 2));
+			Assert.Equal("B2 Typed", Column("concat_ws(' ',F_DeviceName,F_CommType)", 2));
 			Assert.Equal("A 14 SimensSerialPort 4", Column("concat_ws(' ',F_DeviceName,F_DeviceKindIndex,F_CommType,F_SerialPort)", 3));
 		}
 
@@ -230,12 +235,17 @@ namespace SystemConfig.Tests
 			{
 				FrmDeviceEdit frm = Open();
 				ComboBox box = Get<ComboBox>(frm, combo);
+				Menu(frm, 2, item);
+				Assert.EndsWith("不允许是空值！", Save(frm, save, Ui.OK, Ui.OK));
 				Menu(frm, 1, item);
 				Assert.Equal(stored, box.SelectedValue);
 				box.SelectedValue = chosen;
 				Assert.EndsWith("保存成功！", Save(frm, save, Ui.OK, Ui.OK));
+				Fill(frm, "6", "14", "New", "SimensSerialPort");
+				Assert.Equal(Confirm + " 设备信息录入成功！", Save(frm, "btSave", Ui.OK, Ui.OK));
 			});
-			Assert.Equal(chosen.ToString(), Column(column, 1));
+			Assert.Equal(chosen + " ", Column(column, 1) + " " + Column(column, 2));
+			Assert.Equal("New", Column("F_DeviceName", 6));
 		}
 
 		[Fact]
