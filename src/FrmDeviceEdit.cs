@@ -154,9 +154,9 @@ namespace SystemConfig
             DataView dv2 = dbo.ExceSQL("SELECT F_DeviceIndex, F_DeviceName, F_DeviceKindIndex FROM T_Base_Device Where F_DeviceKindIndex=14 order by F_DeviceName").Tables[0].DefaultView;//暂停按钮
             DataView dv3 = dbo.ExceSQL("SELECT F_DeviceIndex, F_DeviceName, F_DeviceKindIndex FROM T_Base_Device Where F_DeviceKindIndex=14 order by F_DeviceName").Tables[0].DefaultView;
             DataView dv4 = dbo.ExceSQL("SELECT F_DeviceIndex, F_DeviceName, F_DeviceKindIndex FROM T_Base_Device Where F_DeviceKindIndex=18 order by F_DeviceName").Tables[0].DefaultView;//光电探物
-            // All four combos are bound only when kind 18 devices exist. The kind 14 lists stay
-            // unbound if there are no kind 18 rows, even when kind 14 rows exist.
-            if (dv1.Count > 0)
+            // All four combos are bound when kind 18 or kind 14 devices exist; a list with no
+            // rows of its kind is bound empty.
+            if (dv1.Count > 0 || dv2.Count > 0)
             {
                 // ValueMember and DisplayMember are set before DataSource so the first binding
                 // already uses the index and the name.
@@ -322,15 +322,14 @@ namespace SystemConfig
                 }
                 string sql = "";
                 string sql1 = "";
-                // IsNumeric also accepts decimals and values beyond int range. Those pass this
-                // check but make Convert.ToInt32 throw further down.
-                if (!Microsoft.VisualBasic.Information.IsNumeric(this.tbDeviceIndex.Text))
+                // Only whole numbers in int range pass, as Convert.ToInt32 reads them further down.
+                if (!int.TryParse(this.tbDeviceIndex.Text, out _))
                 {
                     MessageBox.Show("设备索引只能是数字类型！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.tbDeviceIndex.Focus();
                     return;
                 }
-                if (!Microsoft.VisualBasic.Information.IsNumeric(this.tbDeviceKindIndex.Text))
+                if (!int.TryParse(this.tbDeviceKindIndex.Text, out _))
                 {
                     MessageBox.Show("设备类型索引只能是数字类型！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.tbDeviceKindIndex.Focus();
@@ -770,6 +769,10 @@ namespace SystemConfig
         /// </summary>
         private void btSelectOK_Click(object sender, EventArgs e)
         {
+            if (this.dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             if (_laneGateDeviceIndex)
                 FrmLaneGateEdit.FormInstance.tbLaneGateDeviceIndex.Text = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
             else if (_laneIndex)
@@ -840,7 +843,7 @@ namespace SystemConfig
         /// </summary>
         private void button20_Click(object sender, EventArgs e)
         {
-            if (this.cbBindingDeviceIndex.SelectedValue.ToString() == "")
+            if (Convert.ToString(this.cbBindingDeviceIndex.SelectedValue) == "")
             {
                 return;
             }
@@ -982,7 +985,7 @@ namespace SystemConfig
             {
                 return;
             }
-            if (!Microsoft.VisualBasic.Information.IsNumeric(this.tbDeviceIndex1.Text))
+            if (!int.TryParse(this.tbDeviceIndex1.Text, out _))
             {
                 MessageBox.Show("主设备索引只允许输入数字！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.tbDeviceIndex1.Focus();
@@ -1107,7 +1110,7 @@ namespace SystemConfig
             {
                 return;
             }
-            if (Microsoft.VisualBasic.Information.IsNumeric(t) == false)
+            if (int.TryParse(t, out _) == false)
             {
                 MessageBox.Show("主设备索引只允许输入数字！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.tbDeviceIndex2.Focus();
@@ -1149,7 +1152,7 @@ namespace SystemConfig
             {
                 return;
             }
-            if (Microsoft.VisualBasic.Information.IsNumeric(t) == false)
+            if (int.TryParse(t, out _) == false)
             {
                 MessageBox.Show("主设备索引只允许输入数字！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.tbDeviceIndex3.Focus();
@@ -1190,7 +1193,7 @@ namespace SystemConfig
             {
                 return;
             }
-            if (Microsoft.VisualBasic.Information.IsNumeric(t) == false)
+            if (int.TryParse(t, out _) == false)
             {
                 MessageBox.Show("主设备索引只允许输入数字！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.tbDeviceIndex4.Focus();
