@@ -309,8 +309,8 @@ namespace SystemConfig
 
         /// <summary>
         /// Saves the edit tab. Insert or update is chosen by IfUpdate, and IfUpdate is set by the
-        /// grid context menu item that fills the edit tab. Validation returns before any database write, and every failure
-        /// shows a warning and moves focus to the offending field.
+        /// grid context menu item that fills the edit tab. Validation returns before any database
+        /// write, and every failure shows a warning and moves focus to the offending field.
         /// </summary>
         private void btSave_Click(object sender, EventArgs e)
         {
@@ -1127,13 +1127,13 @@ namespace SystemConfig
             }
             ds.Clear();
             dv.Dispose();
-            // The index is stored as text in a quoted literal.
             if (this.cbLoopButton.SelectedValue == null)
             {
                 MessageBox.Show("JIT的开车到空位的请求按钮不允许是空值！", "误操作提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.cbLoopButton.Focus();
                 return;
             }
+            // The index is stored as text in a quoted literal.
             string str = this.cbLoopButton.SelectedValue.ToString();
             dbo.ExceSQL("update t_base_device set f_loop ='" + str + "' where F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString());
             string sql1 = CommonSql + "  WHERE  T_Base_Device.F_DeviceKindIndex =  T_Base_Device_Kind.F_DeviceKindIndex and F_DeviceIndex=" + System.Convert.ToInt32(t.Trim()).ToString();
